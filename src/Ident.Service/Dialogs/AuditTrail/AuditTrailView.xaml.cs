@@ -1,0 +1,22 @@
+using Qiagen.ApplicationFramework.Presentation.MVVM;
+
+namespace Ident.Service.Dialogs.AuditTrail
+{
+    /// <summary>
+    /// Interaction logic for AuditTrailView.xaml
+    /// </summary>
+    public partial class AuditTrailView : QiaViewBase, IAuditTrailView
+    {
+        #region Constructors
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="AuditTrailView"/> class.
+        /// </summary>
+        public AuditTrailView()
+        {
+            this.InitializeComponent();
+        }
+
+        #endregion
+    }
+}
