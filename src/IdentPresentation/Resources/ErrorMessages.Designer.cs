@@ -43,139 +43,139 @@ namespace Ident.Service.Resources {
 
         public class MessageKeys {
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterDateFromGreaterThanDateTo;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterDateFromGreaterThanDateTo;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterExperimentNameEmpty;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterExperimentNameEmpty;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterExperimentNameMaxLimit;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterExperimentNameMaxLimit;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterInvalidDateFrom;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterInvalidDateFrom;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterInvalidDateTo;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterInvalidDateTo;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterInvalidTimeFrom;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterInvalidTimeFrom;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterInvalidTimeTo;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterInvalidTimeTo;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterMessageIdEmpty;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterMessageIdEmpty;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterNoContextSelected;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterNoContextSelected;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterTimeFromGreaterThanTimeTo;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterTimeFromGreaterThanTimeTo;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterUserNameEmpty;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterUserNameEmpty;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterUserNameMaxLimit;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailfilterUserNameMaxLimit;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _auditTrailTableTooManyMessagesPrintError;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _auditTrailTableTooManyMessagesPrintError;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _error;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _error;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _failedToGenerateReport;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _failedToGenerateReport;
 
             static MessageKeys() {
-                _auditTrailfilterDateFromGreaterThanDateTo = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_DateFrom_GreaterThan_DateTo, 670005);
-                _auditTrailfilterExperimentNameEmpty = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_ExperimentName_Empty, 670002);
-                _auditTrailfilterExperimentNameMaxLimit = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_ExperimentName_Max_Limit, 670003);
-                _auditTrailfilterInvalidDateFrom = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_Invalid_DateFrom, 670007);
-                _auditTrailfilterInvalidDateTo = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_Invalid_DateTo, 670008);
-                _auditTrailfilterInvalidTimeFrom = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_Invalid_TimeFrom, 670009);
-                _auditTrailfilterInvalidTimeTo = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_Invalid_TimeTo, 670010);
-                _auditTrailfilterMessageIdEmpty = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_MessageId_Empty, 670004);
-                _auditTrailfilterNoContextSelected = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_No_Context_Selected, 670011);
-                _auditTrailfilterTimeFromGreaterThanTimeTo = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_TimeFrom_GreaterThan_TimeTo, 670006);
-                _auditTrailfilterUserNameEmpty = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_UserName_Empty, 670000);
-                _auditTrailfilterUserNameMaxLimit = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_UserName_Max_Limit, 670001);
-                _auditTrailTableTooManyMessagesPrintError = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailTable_TooManyMessages_PrintError, 670016);
-                _error = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.Error, 670021);
-                _failedToGenerateReport = new global::Qiagen.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.FailedToGenerateReport, 670020);
+                _auditTrailfilterDateFromGreaterThanDateTo = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_DateFrom_GreaterThan_DateTo, 670005);
+                _auditTrailfilterExperimentNameEmpty = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_ExperimentName_Empty, 670002);
+                _auditTrailfilterExperimentNameMaxLimit = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_ExperimentName_Max_Limit, 670003);
+                _auditTrailfilterInvalidDateFrom = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_Invalid_DateFrom, 670007);
+                _auditTrailfilterInvalidDateTo = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_Invalid_DateTo, 670008);
+                _auditTrailfilterInvalidTimeFrom = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_Invalid_TimeFrom, 670009);
+                _auditTrailfilterInvalidTimeTo = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_Invalid_TimeTo, 670010);
+                _auditTrailfilterMessageIdEmpty = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_MessageId_Empty, 670004);
+                _auditTrailfilterNoContextSelected = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_No_Context_Selected, 670011);
+                _auditTrailfilterTimeFromGreaterThanTimeTo = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_TimeFrom_GreaterThan_TimeTo, 670006);
+                _auditTrailfilterUserNameEmpty = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_UserName_Empty, 670000);
+                _auditTrailfilterUserNameMaxLimit = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailfilter_UserName_Max_Limit, 670001);
+                _auditTrailTableTooManyMessagesPrintError = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.AuditTrailTable_TooManyMessages_PrintError, 670016);
+                _error = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.Error, 670021);
+                _failedToGenerateReport = new global::Ralsatra.ApplicationFramework.Internationalization.MessageKey(ErrorMessages.ResourceManager, ErrorMessages.ResourceNames.FailedToGenerateReport, 670020);
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_DateFrom_GreaterThan_DateTo {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_DateFrom_GreaterThan_DateTo {
                 get {
                     return _auditTrailfilterDateFromGreaterThanDateTo;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_ExperimentName_Empty {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_ExperimentName_Empty {
                 get {
                     return _auditTrailfilterExperimentNameEmpty;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_ExperimentName_Max_Limit {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_ExperimentName_Max_Limit {
                 get {
                     return _auditTrailfilterExperimentNameMaxLimit;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_Invalid_DateFrom {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_Invalid_DateFrom {
                 get {
                     return _auditTrailfilterInvalidDateFrom;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_Invalid_DateTo {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_Invalid_DateTo {
                 get {
                     return _auditTrailfilterInvalidDateTo;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_Invalid_TimeFrom {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_Invalid_TimeFrom {
                 get {
                     return _auditTrailfilterInvalidTimeFrom;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_Invalid_TimeTo {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_Invalid_TimeTo {
                 get {
                     return _auditTrailfilterInvalidTimeTo;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_MessageId_Empty {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_MessageId_Empty {
                 get {
                     return _auditTrailfilterMessageIdEmpty;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_No_Context_Selected {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_No_Context_Selected {
                 get {
                     return _auditTrailfilterNoContextSelected;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_TimeFrom_GreaterThan_TimeTo {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_TimeFrom_GreaterThan_TimeTo {
                 get {
                     return _auditTrailfilterTimeFromGreaterThanTimeTo;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_UserName_Empty {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_UserName_Empty {
                 get {
                     return _auditTrailfilterUserNameEmpty;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_UserName_Max_Limit {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailfilter_UserName_Max_Limit {
                 get {
                     return _auditTrailfilterUserNameMaxLimit;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_TooManyMessages_PrintError {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_TooManyMessages_PrintError {
                 get {
                     return _auditTrailTableTooManyMessagesPrintError;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey Error {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey Error {
                 get {
                     return _error;
                 }
             }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey FailedToGenerateReport {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey FailedToGenerateReport {
                 get {
                     return _failedToGenerateReport;
                 }

@@ -462,6 +462,15 @@ namespace Ident.Service.Resources {
         }
         
         /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Audit Trail Table ähnelt.
+        /// </summary>
+        public static string AuditTrailTable_WindowTitle {
+            get {
+                return ResourceManager.GetString("AuditTrailTable_WindowTitle", _resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Sucht eine lokalisierte Zeichenfolge, die Assay profiles: ähnelt.
         /// </summary>
         public static string ReusableResults_AssayProfiles {
@@ -541,6 +550,7 @@ namespace Ident.Service.Resources {
             public const string AuditTrailTable_SignedExp = "AuditTrailTable_SignedExp";
             public const string AuditTrailTable_Text = "AuditTrailTable_Text";
             public const string AuditTrailTable_User = "AuditTrailTable_User";
+            public const string AuditTrailTable_WindowTitle = "AuditTrailTable_WindowTitle";
             public const string ReusableResults_AssayProfiles = "ReusableResults_AssayProfiles";
             public const string ReusableResults_Headline = "ReusableResults_Headline";
             public const string ReusableResultsTabDisplayName = "ReusableResultsTabDisplayName";
@@ -548,427 +558,436 @@ namespace Ident.Service.Resources {
         }
         
         public class MessageKeys {
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter__radSpecific;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter__radSpecific;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter__radThisUser;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter__radThisUser;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_btnApplyFilter;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_btnApplyFilter;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_btnResetFilterSettings;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_btnResetFilterSettings;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_Display;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_Display;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpComputer;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpComputer;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpDateTime;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpDateTime;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpExperiment;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpExperiment;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpMessageID;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpMessageID;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpSignedActions;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpSignedActions;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpUser;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_grpUser;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_HeaderContext;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_HeaderContext;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_HeaderFilter;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_HeaderFilter;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radAll;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radAll;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radAllActions;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radAllActions;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radAllComputers;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radAllComputers;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radAllusers;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radAllusers;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radEnglish;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radEnglish;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radSignedOnly;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radSignedOnly;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radSpecific;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radSpecific;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radSystemLanguage;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radSystemLanguage;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radThisComputer;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_radThisComputer;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtDateFrom;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtDateFrom;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtDateTo;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtDateTo;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtExperimentName;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtExperimentName;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtID;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtID;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtLanguage;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtLanguage;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtShortDate;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtShortDate;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtTimefrom;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtTimefrom;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtTimeTo;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtTimeTo;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtUserName;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailFilter_txtUserName;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailReport_PrintConfirmation_lbl;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailReport_PrintConfirmation_lbl;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailTabDisplayName;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTabDisplayName;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Btn_Print;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Btn_Print;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Context;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Context;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_DateTime;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_DateTime;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Experiment;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Experiment;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Information;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Information;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Message;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Message;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Results_Region_Header;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Results_Region_Header;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_SignedExp;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_SignedExp;
 
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Text;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_Text;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_User;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_User;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _ReusableResults_AssayProfiles;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _AuditTrailTable_WindowTitle;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _ReusableResults_Headline;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _ReusableResults_AssayProfiles;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _ReusableResultsTabDisplayName;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _ReusableResults_Headline;
             
-            private static Qiagen.ApplicationFramework.Internationalization.MessageKey _SupportPackageTabDisplayName;
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _ReusableResultsTabDisplayName;
+            
+            private static Ralsatra.ApplicationFramework.Internationalization.MessageKey _SupportPackageTabDisplayName;
             
             static MessageKeys() {
-                _AuditTrailFilter__radSpecific = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter__radSpecific", 650041);
-                _AuditTrailFilter__radThisUser = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter__radThisUser", 650040);
-                _AuditTrailFilter_btnApplyFilter = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_btnApplyFilter", 650039);
-                _AuditTrailFilter_btnResetFilterSettings = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_btnResetFilterSettings", 650038);
-                _AuditTrailFilter_Display = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_Display", 650000);
-                _AuditTrailFilter_grpComputer = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpComputer", 650026);
-                _AuditTrailFilter_grpDateTime = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpDateTime", 650003);
-                _AuditTrailFilter_grpExperiment = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpExperiment", 650022);
-                _AuditTrailFilter_grpMessageID = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpMessageID", 650019);
-                _AuditTrailFilter_grpSignedActions = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpSignedActions", 650058);
-                _AuditTrailFilter_grpUser = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpUser", 650005);
-                _AuditTrailFilter_HeaderContext = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_HeaderContext", 650030);
-                _AuditTrailFilter_HeaderFilter = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_HeaderFilter", 650036);
-                _AuditTrailFilter_radAll = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radAll", 650020);
-                _AuditTrailFilter_radAllActions = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radAllActions", 650059);
-                _AuditTrailFilter_radAllComputers = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radAllComputers", 650029);
-                _AuditTrailFilter_radAllusers = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radAllusers", 650037);
-                _AuditTrailFilter_radEnglish = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radEnglish", 650033);
-                _AuditTrailFilter_radSignedOnly = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radSignedOnly", 650055);
-                _AuditTrailFilter_radSpecific = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radSpecific", 650007);
-                _AuditTrailFilter_radSystemLanguage = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radSystemLanguage", 650042);
-                _AuditTrailFilter_radThisComputer = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radThisComputer", 650027);
-                _AuditTrailFilter_txtDateFrom = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtDateFrom", 650009);
-                _AuditTrailFilter_txtDateTo = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtDateTo", 650015);
-                _AuditTrailFilter_txtExperimentName = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtExperimentName", 650024);
-                _AuditTrailFilter_txtID = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtID", 650010);
-                _AuditTrailFilter_txtLanguage = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtLanguage", 650031);
-                _AuditTrailFilter_txtShortDate = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtShortDate", 650016);
-                _AuditTrailFilter_txtTimefrom = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtTimefrom", 650011);
-                _AuditTrailFilter_txtTimeTo = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtTimeTo", 650012);
-                _AuditTrailFilter_txtUserName = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtUserName", 650017);
-                _AuditTrailReport_PrintConfirmation_lbl = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailReport_PrintConfirmation_lbl", 650061);
-                _AuditTrailTabDisplayName = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTabDisplayName", 650052);
-                _AuditTrailTable_Btn_Print = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Btn_Print", 650050);
-                _AuditTrailTable_Context = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Context", 650043);
-                _AuditTrailTable_DateTime = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_DateTime", 650044);
-                _AuditTrailTable_Experiment = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Experiment", 650045);
-                _AuditTrailTable_Information = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Information", 650051);
-                _AuditTrailTable_Message = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Message", 650046);
-                _AuditTrailTable_Results_Region_Header = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Results_Region_Header", 650062);
-                _AuditTrailTable_SignedExp = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_SignedExp", 650057);
-                _AuditTrailTable_Text = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Text", 650047);
-                _AuditTrailTable_User = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_User", 650048);
-                _ReusableResults_AssayProfiles = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "ReusableResults_AssayProfiles", 650064);
-                _ReusableResults_Headline = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "ReusableResults_Headline", 650063);
-                _ReusableResultsTabDisplayName = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "ReusableResultsTabDisplayName", 650065);
-                _SupportPackageTabDisplayName = new Qiagen.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "SupportPackageTabDisplayName", 650053);
+                _AuditTrailFilter__radSpecific = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter__radSpecific", 650041);
+                _AuditTrailFilter__radThisUser = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter__radThisUser", 650040);
+                _AuditTrailFilter_btnApplyFilter = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_btnApplyFilter", 650039);
+                _AuditTrailFilter_btnResetFilterSettings = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_btnResetFilterSettings", 650038);
+                _AuditTrailFilter_Display = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_Display", 650000);
+                _AuditTrailFilter_grpComputer = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpComputer", 650026);
+                _AuditTrailFilter_grpDateTime = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpDateTime", 650003);
+                _AuditTrailFilter_grpExperiment = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpExperiment", 650022);
+                _AuditTrailFilter_grpMessageID = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpMessageID", 650019);
+                _AuditTrailFilter_grpSignedActions = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpSignedActions", 650058);
+                _AuditTrailFilter_grpUser = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_grpUser", 650005);
+                _AuditTrailFilter_HeaderContext = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_HeaderContext", 650030);
+                _AuditTrailFilter_HeaderFilter = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_HeaderFilter", 650036);
+                _AuditTrailFilter_radAll = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radAll", 650020);
+                _AuditTrailFilter_radAllActions = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radAllActions", 650059);
+                _AuditTrailFilter_radAllComputers = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radAllComputers", 650029);
+                _AuditTrailFilter_radAllusers = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radAllusers", 650037);
+                _AuditTrailFilter_radEnglish = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radEnglish", 650033);
+                _AuditTrailFilter_radSignedOnly = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radSignedOnly", 650055);
+                _AuditTrailFilter_radSpecific = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radSpecific", 650007);
+                _AuditTrailFilter_radSystemLanguage = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radSystemLanguage", 650042);
+                _AuditTrailFilter_radThisComputer = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_radThisComputer", 650027);
+                _AuditTrailFilter_txtDateFrom = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtDateFrom", 650009);
+                _AuditTrailFilter_txtDateTo = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtDateTo", 650015);
+                _AuditTrailFilter_txtExperimentName = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtExperimentName", 650024);
+                _AuditTrailFilter_txtID = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtID", 650010);
+                _AuditTrailFilter_txtLanguage = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtLanguage", 650031);
+                _AuditTrailFilter_txtShortDate = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtShortDate", 650016);
+                _AuditTrailFilter_txtTimefrom = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtTimefrom", 650011);
+                _AuditTrailFilter_txtTimeTo = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtTimeTo", 650012);
+                _AuditTrailFilter_txtUserName = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailFilter_txtUserName", 650017);
+                _AuditTrailReport_PrintConfirmation_lbl = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailReport_PrintConfirmation_lbl", 650061);
+                _AuditTrailTabDisplayName = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTabDisplayName", 650052);
+                _AuditTrailTable_Btn_Print = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Btn_Print", 650050);
+                _AuditTrailTable_Context = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Context", 650043);
+                _AuditTrailTable_DateTime = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_DateTime", 650044);
+                _AuditTrailTable_Experiment = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Experiment", 650045);
+                _AuditTrailTable_Information = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Information", 650051);
+                _AuditTrailTable_Message = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Message", 650046);
+                _AuditTrailTable_Results_Region_Header = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Results_Region_Header", 650062);
+                _AuditTrailTable_SignedExp = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_SignedExp", 650057);
+                _AuditTrailTable_Text = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_Text", 650047);
+                _AuditTrailTable_User = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_User", 650048);
+                _AuditTrailTable_WindowTitle = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "AuditTrailTable_WindowTitle", 650066);
+                _ReusableResults_AssayProfiles = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "ReusableResults_AssayProfiles", 650064);
+                _ReusableResults_Headline = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "ReusableResults_Headline", 650063);
+                _ReusableResultsTabDisplayName = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "ReusableResultsTabDisplayName", 650065);
+                _SupportPackageTabDisplayName = new Ralsatra.ApplicationFramework.Internationalization.MessageKey(Ident.Service.Resources.Labels.ResourceManager, "SupportPackageTabDisplayName", 650053);
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter__radSpecific {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter__radSpecific {
                 get {
                     return _AuditTrailFilter__radSpecific;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter__radThisUser {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter__radThisUser {
                 get {
                     return _AuditTrailFilter__radThisUser;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_btnApplyFilter {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_btnApplyFilter {
                 get {
                     return _AuditTrailFilter_btnApplyFilter;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_btnResetFilterSettings {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_btnResetFilterSettings {
                 get {
                     return _AuditTrailFilter_btnResetFilterSettings;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_Display {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_Display {
                 get {
                     return _AuditTrailFilter_Display;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpComputer {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpComputer {
                 get {
                     return _AuditTrailFilter_grpComputer;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpDateTime {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpDateTime {
                 get {
                     return _AuditTrailFilter_grpDateTime;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpExperiment {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpExperiment {
                 get {
                     return _AuditTrailFilter_grpExperiment;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpMessageID {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpMessageID {
                 get {
                     return _AuditTrailFilter_grpMessageID;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpSignedActions {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpSignedActions {
                 get {
                     return _AuditTrailFilter_grpSignedActions;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpUser {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_grpUser {
                 get {
                     return _AuditTrailFilter_grpUser;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_HeaderContext {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_HeaderContext {
                 get {
                     return _AuditTrailFilter_HeaderContext;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_HeaderFilter {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_HeaderFilter {
                 get {
                     return _AuditTrailFilter_HeaderFilter;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radAll {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radAll {
                 get {
                     return _AuditTrailFilter_radAll;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radAllActions {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radAllActions {
                 get {
                     return _AuditTrailFilter_radAllActions;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radAllComputers {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radAllComputers {
                 get {
                     return _AuditTrailFilter_radAllComputers;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radAllusers {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radAllusers {
                 get {
                     return _AuditTrailFilter_radAllusers;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radEnglish {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radEnglish {
                 get {
                     return _AuditTrailFilter_radEnglish;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radSignedOnly {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radSignedOnly {
                 get {
                     return _AuditTrailFilter_radSignedOnly;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radSpecific {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radSpecific {
                 get {
                     return _AuditTrailFilter_radSpecific;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radSystemLanguage {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radSystemLanguage {
                 get {
                     return _AuditTrailFilter_radSystemLanguage;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radThisComputer {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_radThisComputer {
                 get {
                     return _AuditTrailFilter_radThisComputer;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtDateFrom {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtDateFrom {
                 get {
                     return _AuditTrailFilter_txtDateFrom;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtDateTo {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtDateTo {
                 get {
                     return _AuditTrailFilter_txtDateTo;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtExperimentName {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtExperimentName {
                 get {
                     return _AuditTrailFilter_txtExperimentName;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtID {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtID {
                 get {
                     return _AuditTrailFilter_txtID;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtLanguage {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtLanguage {
                 get {
                     return _AuditTrailFilter_txtLanguage;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtShortDate {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtShortDate {
                 get {
                     return _AuditTrailFilter_txtShortDate;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtTimefrom {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtTimefrom {
                 get {
                     return _AuditTrailFilter_txtTimefrom;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtTimeTo {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtTimeTo {
                 get {
                     return _AuditTrailFilter_txtTimeTo;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtUserName {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailFilter_txtUserName {
                 get {
                     return _AuditTrailFilter_txtUserName;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailReport_PrintConfirmation_lbl {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailReport_PrintConfirmation_lbl {
                 get {
                     return _AuditTrailReport_PrintConfirmation_lbl;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTabDisplayName {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTabDisplayName {
                 get {
                     return _AuditTrailTabDisplayName;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Btn_Print {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Btn_Print {
                 get {
                     return _AuditTrailTable_Btn_Print;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Context {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Context {
                 get {
                     return _AuditTrailTable_Context;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_DateTime {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_DateTime {
                 get {
                     return _AuditTrailTable_DateTime;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Experiment {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Experiment {
                 get {
                     return _AuditTrailTable_Experiment;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Information {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Information {
                 get {
                     return _AuditTrailTable_Information;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Message {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Message {
                 get {
                     return _AuditTrailTable_Message;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Results_Region_Header {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Results_Region_Header {
                 get {
                     return _AuditTrailTable_Results_Region_Header;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_SignedExp {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_SignedExp {
                 get {
                     return _AuditTrailTable_SignedExp;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Text {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_Text {
                 get {
                     return _AuditTrailTable_Text;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_User {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_User {
                 get {
                     return _AuditTrailTable_User;
                 }
             }
+            
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey AuditTrailTable_WindowTitle {
+                get {
+                    return _AuditTrailTable_WindowTitle;
+                }
+            }
 
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey ReusableResults_AssayProfiles {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey ReusableResults_AssayProfiles {
                 get {
                     return _ReusableResults_AssayProfiles;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey ReusableResults_Headline {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey ReusableResults_Headline {
                 get {
                     return _ReusableResults_Headline;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey ReusableResultsTabDisplayName {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey ReusableResultsTabDisplayName {
                 get {
                     return _ReusableResultsTabDisplayName;
                 }
             }
             
-            public static Qiagen.ApplicationFramework.Internationalization.MessageKey SupportPackageTabDisplayName {
+            public static Ralsatra.ApplicationFramework.Internationalization.MessageKey SupportPackageTabDisplayName {
                 get {
                     return _SupportPackageTabDisplayName;
                 }

@@ -41,6 +41,8 @@ namespace Ident.Service.Resources {
             
             public const string ReusableResults_AssayProfileDeactivation = "ReusableResults_AssayProfileDeactivation";
             
+            public const string ReusableResults_DisplayName = "ReusableResults_DisplayName";
+            
             public const string ReusableResults_InformationCaption = "ReusableResults_InformationCaption";
             
             public const string ReusableResults_Space = "ReusableResults_Space";
@@ -69,6 +71,8 @@ namespace Ident.Service.Resources {
             
             private static MessageKey _ReusableResults_AssayProfileDeactivation;
             
+            private static MessageKey _ReusableResults_DisplayName;
+            
             private static MessageKey _ReusableResults_InformationCaption;
             
             private static MessageKey _ReusableResults_Space;
@@ -83,6 +87,7 @@ namespace Ident.Service.Resources {
                 _AuditTrailTable_UserName = new MessageKey(Messages.ResourceManager, ResourceNames.AuditTrailTable_UserName, 920006);
                 _DocumentGenerationInProgress = new MessageKey(Messages.ResourceManager, ResourceNames.DocumentGenerationInProgress, 920007);
                 _ReusableResults_AssayProfileDeactivation = new MessageKey(Messages.ResourceManager, ResourceNames.ReusableResults_AssayProfileDeactivation, 920008);
+                _ReusableResults_DisplayName = new MessageKey(Messages.ResourceManager, ResourceNames.ReusableResults_DisplayName, 920011);
                 _ReusableResults_InformationCaption = new MessageKey(Messages.ResourceManager, ResourceNames.ReusableResults_InformationCaption, 920009);
                 _ReusableResults_Space = new MessageKey(Messages.ResourceManager, ResourceNames.ReusableResults_Space, 920010);
             }
@@ -138,6 +143,12 @@ namespace Ident.Service.Resources {
             public static MessageKey ReusableResults_AssayProfileDeactivation {
                 get {
                     return _ReusableResults_AssayProfileDeactivation;
+                }
+            }
+            
+            public static MessageKey ReusableResults_DisplayName {
+                get {
+                    return _ReusableResults_DisplayName;
                 }
             }
             
@@ -291,6 +302,15 @@ namespace Ident.Service.Resources {
         public static string ReusableResults_AssayProfileDeactivation {
             get {
                 return ResourceManager.GetString("ReusableResults_AssayProfileDeactivation", _resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string ReusableResults_DisplayName {
+            get {
+                return ResourceManager.GetString("ReusableResults_DisplayName", _resourceCulture);
             }
         }
         
