@@ -7,7 +7,7 @@ using Ident.Service.Dialogs.ReusableResults;
 using Ident.Service.Services.AuditTrail;
 
 using Microsoft.Practices.Composite.Modularity;
-using Microsoft.Practices.Unity;
+using Unity;
 
 using Ralsatra.ApplicationFramework.Presentation.Dialogs;
 using Ralsatra.ApplicationFramework.Presentation.Utility;

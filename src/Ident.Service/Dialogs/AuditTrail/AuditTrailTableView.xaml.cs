@@ -7,15 +7,15 @@ using System.Windows.Input;
 using Ident.Service.Events;
 using Ident.ObjectModel.AuditTrail;
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.ServiceLocation;
-using Qiagen.ApplicationFramework.Presentation.MVVM;
+using CommonServiceLocator;
+using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
 namespace Ident.Service.Dialogs.AuditTrail
 {
     /// <summary>
     /// Interaction logic for AuditTrailTableView.xaml
     /// </summary>
-    public partial class AuditTrailTableView : QiaViewBase, IAuditTrailTableView
+    public partial class AuditTrailTableView : MitavikViewBase, IAuditTrailTableView
     {
 		#region const
 

@@ -6,7 +6,7 @@ namespace Ident.Service.Dialogs.AuditTrail
     using System.IO;
     using System.Linq;
     using Microsoft.Practices.Composite.Events;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
     using Ralsatra.ApplicationFramework.Foundation.Data;
     using Ralsatra.ApplicationFramework.Foundation.Exceptions;
@@ -254,7 +254,20 @@ namespace Ident.Service.Dialogs.AuditTrail
                 {
                     this.resultsAvailable = value;
                     this.OnPropertyChanged(() => this.ResultsAvailable);
+                    this.OnPropertyChanged(() => this.IsBusy);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Gets IsBusy.
+        /// Used to show the spinner from the start of a retrieval until its results arrived.
+        /// </summary>
+        public bool IsBusy
+        {
+            get
+            {
+                return !this.resultsAvailable;
             }
         }
         #endregion

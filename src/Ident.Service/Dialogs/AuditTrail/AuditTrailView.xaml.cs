@@ -1,11 +1,11 @@
-using Qiagen.ApplicationFramework.Presentation.MVVM;
+using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
 namespace Ident.Service.Dialogs.AuditTrail
 {
     /// <summary>
     /// Interaction logic for AuditTrailView.xaml
     /// </summary>
-    public partial class AuditTrailView : QiaViewBase, IAuditTrailView
+    public partial class AuditTrailView : MitavikViewBase, IAuditTrailView
     {
         #region Constructors
 

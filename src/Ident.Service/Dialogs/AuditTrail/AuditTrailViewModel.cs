@@ -1,6 +1,6 @@
-using Microsoft.Practices.Unity;
-using Qiagen.ApplicationFramework.Foundation.Security;
-using Qiagen.ApplicationFramework.Presentation.MVVM;
+using Unity;
+using Ralsatra.ApplicationFramework.Foundation.Security;
+using Ralsatra.ApplicationFramework.Presentation.MVVM;
 
 namespace Ident.Service.Dialogs.AuditTrail
 {

@@ -6,8 +6,9 @@ using Ident.Infrastructure.Interfaces.Plugins;
 using Ident.Infrastructure.Interfaces.Plugins.ReusableResults;
 using Ident.ObjectModel.DataTypes;
 using Ident.ObjectModel.Profiles.Assay;
-using Ident.Service.Resources.Messages;
-using Microsoft.Practices.Unity;
+using MessageKeys = Ident.Service.Resources.Messages.MessageKeys;
+using UIMessages = Ident.Service.Resources.Messages;
+using Unity;
 using Ralsatra.ApplicationFramework.Foundation.Data;
 using Ralsatra.ApplicationFramework.Foundation.Security;
 using Ralsatra.ApplicationFramework.Foundation.Utility.Wrappers;
@@ -194,8 +195,8 @@ namespace Ident.Service.Dialogs.ReusableResults
                 filterViewModel = pluginManager.Resolve<IReusableResultsFilterViewModel>(SelectedAssayProfile.PluginKey);
                 tableViewModel = pluginManager.Resolve<IReusableResultsTableViewModel>(SelectedAssayProfile.PluginKey);
 
-                filterViewModel.Prepare(ScopedRegionManager, UIRegionNames.ReusableResultsFilterRegion);
-                tableViewModel.Prepare(ScopedRegionManager, UIRegionNames.ReusableResultsTableRegion);
+                filterViewModel.Prepare(ScopedRegionManager, RegionNames.ReusableResultsFilterRegion);
+                tableViewModel.Prepare(ScopedRegionManager, RegionNames.ReusableResultsTableRegion);
                 filterViewModel.Initialize(SelectedAssayProfile);
                 tableViewModel.Initialize(SelectedAssayProfile);
                 filterViewModel.Activate();

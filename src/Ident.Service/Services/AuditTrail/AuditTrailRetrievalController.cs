@@ -7,7 +7,7 @@ using Ident.Infrastructure.TransferObjects;
 using Ident.Service.Events;
 
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Unity.InterceptionExtension;
 
 using Ralsatra.ApplicationFramework.Foundation.AsyncServices;

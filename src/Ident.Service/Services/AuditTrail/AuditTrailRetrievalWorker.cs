@@ -9,10 +9,10 @@ using Ident.Infrastructure.Interfaces;
 using Ident.Infrastructure.TransferObjects;
 using Ident.ObjectModel.AuditTrail;
 using Ident.Service.Events;
-using Ident.Service.Resources.TechnicalMessages;
+using MessageKeys = Ident.Service.Resources.TechnicalMessages.MessageKeys;
 
 using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Unity;
+using Unity;
 
 using Ralsatra.ApplicationFramework.Foundation.AsyncServices;
 using Ralsatra.ApplicationFramework.Foundation.Data;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Threading;
 using Ident.Service.Dialogs.AuditTrail;
 using Ident.Service.Dialogs.ReusableResults;
-using Microsoft.Practices.Unity;
+using Unity;
 using Ralsatra.ApplicationFramework.Presentation.MVVM;
 using Ralsatra.ApplicationFramework.Foundation.Security;
 

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using Ralsatra.ApplicationFramework.Presentation.Environments;
-using Microsoft.Practices.Unity;
+using Unity;
 using Ralsatra.ApplicationFramework.Foundation.Security;
 
 namespace Ident.Service.Dialogs

@@ -8,7 +8,7 @@ namespace Ident.Service.Dialogs.AuditTrail
     using System.Windows;
     using Microsoft.Practices.Composite.Events;
     using Microsoft.Practices.EnterpriseLibrary.Validation;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using Ralsatra.ApplicationFramework.Foundation.Model;
     using Ralsatra.ApplicationFramework.Internationalization;
     using Ralsatra.ApplicationFramework.Presentation.Commands;
@@ -16,7 +16,7 @@ namespace Ident.Service.Dialogs.AuditTrail
     using Ralsatra.Theme.Utility;
     using ResourceKeys = Ident.Service.Resources.ErrorMessages.MessageKeys;
     using Ident.Infrastructure.Services;
-    using Ident.Service.Resources.Messages;
+    using MessageKeys = Ident.Service.Resources.Messages.MessageKeys;
     using Ident.Service.Events;
     using Ident.Service.Services.AuditTrail;
 

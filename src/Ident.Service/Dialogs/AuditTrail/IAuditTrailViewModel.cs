@@ -1,0 +1,11 @@
+using Ralsatra.ApplicationFramework.Presentation.MVVM;
+
+namespace Ident.Service.Dialogs.AuditTrail
+{
+    /// <summary>
+    /// The view model of the audit trail tab.
+    /// </summary>
+    public interface IAuditTrailViewModel : IViewModel
+    {
+    }
+}

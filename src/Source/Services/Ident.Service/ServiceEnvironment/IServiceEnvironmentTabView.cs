@@ -1,0 +1,9 @@
+namespace Ident.Service.Dialogs
+{
+    /// <summary>
+    /// The view of the service environment's tab controller.
+    /// </summary>
+    public interface IServiceEnvironmentTabView
+    {
+    }
+}
