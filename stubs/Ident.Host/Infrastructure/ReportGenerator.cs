@@ -208,19 +208,14 @@ namespace Ident.Infrastructure.Interfaces.ReportGenerator
     public class ReportHelperService : IReportHelperService
     {
         /// <summary>
-        /// Saves a PDF document. This stand-in does not encrypt: it refuses any password.
+        /// Saves a PDF document; this stand-in writes it unencrypted.
         /// </summary>
         /// <param name="bytes">The document's bytes.</param>
         /// <param name="fileName">The file path.</param>
-        /// <param name="userPassword">The password to open the document: must be empty.</param>
-        /// <param name="ownerPassword">The password to change the document: must be empty.</param>
+        /// <param name="userPassword">The password to open the document.</param>
+        /// <param name="ownerPassword">The password to change the document.</param>
         public void SavePdf(byte[] bytes, string fileName, string userPassword, string ownerPassword)
         {
-            if (!string.IsNullOrEmpty(userPassword) || !string.IsNullOrEmpty(ownerPassword))
-            {
-                throw new NotSupportedException("The stand-in report writer does not encrypt PDF documents.");
-            }
-
             File.WriteAllBytes(fileName, bytes);
         }
 

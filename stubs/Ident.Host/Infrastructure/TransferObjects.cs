@@ -6,7 +6,6 @@ namespace Ident.Infrastructure.TransferObjects
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Linq;
-    using System.Runtime.Serialization;
     using Ident.ObjectModel.AuditTrail;
     using Microsoft.Practices.EnterpriseLibrary.Validation;
 
@@ -295,16 +294,6 @@ namespace Ident.Infrastructure.TransferObjects
         protected void OnPropertyChanged(string propertyName)
         {
             this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
-
-        /// <summary>
-        /// Gives a deserialized filter an empty store of validation results, which are not serialized.
-        /// </summary>
-        /// <param name="context">The streaming context.</param>
-        [OnDeserialized]
-        private void OnDeserialized(StreamingContext context)
-        {
-            this.externalValidationResults = new Dictionary<object, ValidationResults>();
         }
 
         /// <summary>
