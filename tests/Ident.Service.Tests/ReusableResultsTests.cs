@@ -56,9 +56,9 @@ namespace Ident.Service.Tests
             reusableResults.SelectedAssayProfileIndex = 0;
 
             Assert.Same(alpha, reusableResults.SelectedAssayProfile);
-            var filter = Assert.IsType<ReusableResultsFilterViewModel>(
+            var filter = Assert.IsType<PluginReusableResultsViewModel>(
                 Assert.Single(reusableResults.ScopedRegionManager.GetRegion(RegionNames.ReusableResultsFilterRegion)));
-            var table = Assert.IsType<ReusableResultsTableViewModel>(
+            var table = Assert.IsType<PluginReusableResultsViewModel>(
                 Assert.Single(reusableResults.ScopedRegionManager.GetRegion(RegionNames.ReusableResultsTableRegion)));
             Assert.Same(alpha, filter.AssayProfile);
             Assert.Same(alpha, table.AssayProfile);

@@ -77,8 +77,8 @@ namespace Ident.Infrastructure.Interfaces.Plugins
         {
             var pluginContainer = this.container.CreateChildContainer();
             pluginContainer.RegisterInstance<IPluginBehaviorService>(new PluginBehaviorService(isStandardCurvesReuseAllowed));
-            pluginContainer.RegisterType<IReusableResultsFilterViewModel, ReusableResultsFilterViewModel>();
-            pluginContainer.RegisterType<IReusableResultsTableViewModel, ReusableResultsTableViewModel>();
+            pluginContainer.RegisterType<IReusableResultsFilterViewModel, PluginReusableResultsViewModel>();
+            pluginContainer.RegisterType<IReusableResultsTableViewModel, PluginReusableResultsViewModel>();
             lock (this.pluginContainers)
             {
                 this.pluginContainers.Add(key, pluginContainer);

@@ -31,75 +31,21 @@ namespace Ident.Infrastructure.Interfaces.Plugins.ReusableResults
     }
 
     /// <summary>
-    /// A plug-in's filter of reusable results, keeping the assay profile it was given.
+    /// A plug-in's filter or table of reusable results, keeping the assay profile it was given.
     /// </summary>
-    public class ReusableResultsFilterViewModel : ViewModelBase, IReusableResultsFilterViewModel
+    public class PluginReusableResultsViewModel : ViewModelBase, IReusableResultsFilterViewModel, IReusableResultsTableViewModel
     {
-        /// <summary>Backing field of <see cref="AssayProfile"/>.</summary>
-        private AssayProfile assayProfile;
-
         /// <summary>
-        /// Initializes a new instance of the <see cref="ReusableResultsFilterViewModel"/> class.
+        /// Initializes a new instance of the <see cref="PluginReusableResultsViewModel"/> class.
         /// </summary>
         /// <param name="container">The plug-in's container.</param>
-        public ReusableResultsFilterViewModel(IUnityContainer container)
+        public PluginReusableResultsViewModel(IUnityContainer container)
             : base(container)
         {
         }
 
         /// <summary>Gets the assay profile given to <see cref="Initialize"/>.</summary>
-        public AssayProfile AssayProfile
-        {
-            get
-            {
-                return this.assayProfile;
-            }
-
-            private set
-            {
-                this.assayProfile = value;
-                this.OnPropertyChanged(nameof(this.AssayProfile));
-            }
-        }
-
-        /// <inheritdoc/>
-        public void Initialize(AssayProfile assayProfile)
-        {
-            this.AssayProfile = assayProfile;
-        }
-    }
-
-    /// <summary>
-    /// A plug-in's table of reusable results, keeping the assay profile it was given.
-    /// </summary>
-    public class ReusableResultsTableViewModel : ViewModelBase, IReusableResultsTableViewModel
-    {
-        /// <summary>Backing field of <see cref="AssayProfile"/>.</summary>
-        private AssayProfile assayProfile;
-
-        /// <summary>
-        /// Initializes a new instance of the <see cref="ReusableResultsTableViewModel"/> class.
-        /// </summary>
-        /// <param name="container">The plug-in's container.</param>
-        public ReusableResultsTableViewModel(IUnityContainer container)
-            : base(container)
-        {
-        }
-
-        /// <summary>Gets the assay profile given to <see cref="Initialize"/>.</summary>
-        public AssayProfile AssayProfile
-        {
-            get
-            {
-                return this.assayProfile;
-            }
-
-            private set
-            {
-                this.assayProfile = value;
-                this.OnPropertyChanged(nameof(this.AssayProfile));
-            }
-        }
+        public AssayProfile AssayProfile { get; private set; }
 
         /// <inheritdoc/>
         public void Initialize(AssayProfile assayProfile)
