@@ -367,6 +367,14 @@ namespace Ident.Service.Dialogs.AuditTrail
                         new FixedValueRalsatraMessage(TechnicalMessages.PersistenceError),
                         args.Error);
                 }
+
+                if (args.Handle == this.filterResultHandle || args.Handle == this.printHandle)
+                {
+                    this.ResultsAvailable = true;
+                    this.Container.Resolve<IErrorDialogViewModel>().ShowError(((RalsatraException)args.Error).MessageWrapper, ErrorMessages.Error);
+                }
+
+                return;
             }
 
             if (args.Handle == this.filterResultHandle)
