@@ -28,7 +28,7 @@ namespace Ident.Service.Dialogs.AuditTrail
 		/// <summary>
 		/// Specifies whether the system language column is shown.
 		/// </summary>
-		private bool isSystemLanguage;
+		private bool isSystemLanguage = true;
 
 		#endregion
 
