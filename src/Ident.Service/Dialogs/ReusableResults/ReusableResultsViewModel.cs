@@ -47,7 +47,13 @@ namespace Ident.Service.Dialogs.ReusableResults
             base.OnActivate();
             filterViewModel?.Activate();
             tableViewModel?.Activate();
-            CheckSelectedAssayProfile();
+            if (!CheckSelectedAssayProfile())
+            {
+                DisposeFilterAndTableViewModel();
+                SelectedAssayProfile = null;
+                selectedAssayProfileIndex = -1;
+            }
+
             FillAssayProfileList();
         }
 
