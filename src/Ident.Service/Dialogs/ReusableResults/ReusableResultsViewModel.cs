@@ -49,9 +49,7 @@ namespace Ident.Service.Dialogs.ReusableResults
             tableViewModel?.Activate();
             if (!CheckSelectedAssayProfile())
             {
-                DisposeFilterAndTableViewModel();
-                SelectedAssayProfile = null;
-                selectedAssayProfileIndex = -1;
+                SelectedAssayProfileIndex = -1;
             }
 
             FillAssayProfileList();
