@@ -1,4 +1,3 @@
-using StringTable = QfvaQCll3i9Cf1Bebq.aPQlY7SGyNiql2b0dy;
 #region Uisng Directives
 
 using System;
@@ -76,7 +75,7 @@ namespace Ident.Service.Services.AuditTrail
         /// <returns> The audit trail show service worker.</returns>
         protected override IWorkerThread CreateWorkerThread(ServiceHandle handle)
         {
-            return new AuditTrailRetrievalWorker(StringTable.hIexe1p8v(0), handle, EventAggregator, Dispatcher, Logger, unityContainer);
+            return new AuditTrailRetrievalWorker(StringTable.GetString(0), handle, EventAggregator, Dispatcher, Logger, unityContainer);
         }
 
         /// <summary>

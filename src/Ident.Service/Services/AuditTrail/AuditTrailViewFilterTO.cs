@@ -1,4 +1,3 @@
-using StringTable = QfvaQCll3i9Cf1Bebq.aPQlY7SGyNiql2b0dy;
 #region Using Directives
 
 using System;
@@ -53,8 +52,8 @@ namespace Ident.Service.Services.AuditTrail
             //Init filter with DateStartValue
             DateFrom = DateTime.Today;
             DateTo = DateTime.Today;
-            TimeFrom = DateTime.ParseExact(StringTable.hIexe1p8v(112), StringTable.hIexe1p8v(132), CultureInfo.InvariantCulture);
-            TimeTo = DateTime.ParseExact(StringTable.hIexe1p8v(152), StringTable.hIexe1p8v(132), CultureInfo.InvariantCulture);
+            TimeFrom = DateTime.ParseExact(StringTable.GetString(112), StringTable.GetString(132), CultureInfo.InvariantCulture);
+            TimeTo = DateTime.ParseExact(StringTable.GetString(152), StringTable.GetString(132), CultureInfo.InvariantCulture);
 
             IsAllUsersSelected = true;
             IsThisComputerSelected = false;
@@ -85,7 +84,7 @@ namespace Ident.Service.Services.AuditTrail
                 if (verifySystemLanguageSelected != value)
                 {
                     verifySystemLanguageSelected = value;
-                    OnPropertyChanged(StringTable.hIexe1p8v(60));
+                    OnPropertyChanged(StringTable.GetString(60));
                 }
             }
         }

@@ -6,14 +6,14 @@ using System.Text;
 
 #endregion
 
-namespace QfvaQCll3i9Cf1Bebq
+namespace Ident.Service.Services.AuditTrail
 {
     /// <summary>
-    /// The string table the obfuscator moved the module's string literals into.
+    /// The module's string table.
     /// Each string is stored as its length in characters (4 bytes) followed by its UTF-16 characters,
     /// and is found by the byte offset of its length.
     /// </summary>
-    internal static class aPQlY7SGyNiql2b0dy
+    internal static class StringTable
     {
         #region Fields
 
@@ -34,7 +34,7 @@ namespace QfvaQCll3i9Cf1Bebq
         /// </summary>
         /// <param name="offset">The byte offset of the string's length.</param>
         /// <returns>The string.</returns>
-        internal static string hIexe1p8v(int offset)
+        internal static string GetString(int offset)
         {
             int length = BitConverter.ToInt32(table, offset);
             return Encoding.Unicode.GetString(table, offset + 4, length * 2);
