@@ -7,16 +7,16 @@ namespace Ident.Service.Events
         /// <summary>
         /// Informs if the System language has changed since the previous call.
         /// </summary>
-        private bool m_VerifySystemLanguageChanged;
+        private bool m_IsSystemLanguageChanged;
 
-        public FilterLanguageUpdatedEventArgs (bool verifySystemLanguageChanged)
+        public FilterLanguageUpdatedEventArgs (bool isSystemLanguageChanged)
         {
-            m_VerifySystemLanguageChanged = verifySystemLanguageChanged;
+            m_IsSystemLanguageChanged = isSystemLanguageChanged;
         }
 
         public bool IsSystemLanguageChanged
         {
-            get { return m_VerifySystemLanguageChanged; }
+            get { return m_IsSystemLanguageChanged; }
         }
     }
 }

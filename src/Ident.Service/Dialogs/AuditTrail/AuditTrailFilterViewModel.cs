@@ -260,42 +260,42 @@ namespace Ident.Service.Dialogs.AuditTrail
 
             if (!FilterTO.DateFrom.HasValue)
             {
-                var errorForExperimentName = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_Invalid_DateFrom),
-                                                                  null,
-                                                                  nameof(AuditTrailViewFilterTO.DateFrom),
-                                                                  null,
-                                                                  null);
-                auditFilterResults.AddResult(errorForExperimentName);
+                var errorForDateFrom = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_Invalid_DateFrom),
+                                                            null,
+                                                            nameof(AuditTrailViewFilterTO.DateFrom),
+                                                            null,
+                                                            null);
+                auditFilterResults.AddResult(errorForDateFrom);
             }
 
             if (!FilterTO.TimeFrom.HasValue)
             {
-                var errorForExperimentName = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_Invalid_TimeFrom),
-                                                                  null,
-                                                                  nameof(AuditTrailViewFilterTO.TimeFrom),
-                                                                  null,
-                                                                  null);
-                auditFilterResults.AddResult(errorForExperimentName);
+                var errorForTimeFrom = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_Invalid_TimeFrom),
+                                                            null,
+                                                            nameof(AuditTrailViewFilterTO.TimeFrom),
+                                                            null,
+                                                            null);
+                auditFilterResults.AddResult(errorForTimeFrom);
             }
 
             if (!FilterTO.DateTo.HasValue)
             {
-                var errorForExperimentName = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_Invalid_DateTo),
-                                                                  null,
-                                                                  nameof(AuditTrailViewFilterTO.DateTo),
-                                                                  null,
-                                                                  null);
-                auditFilterResults.AddResult(errorForExperimentName);
+                var errorForDateTo = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_Invalid_DateTo),
+                                                          null,
+                                                          nameof(AuditTrailViewFilterTO.DateTo),
+                                                          null,
+                                                          null);
+                auditFilterResults.AddResult(errorForDateTo);
             }
 
             if (!FilterTO.TimeTo.HasValue)
             {
-                var errorForExperimentName = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_Invalid_TimeTo),
-                                                                  null,
-                                                                  nameof(AuditTrailViewFilterTO.TimeTo),
-                                                                  null,
-                                                                  null);
-                auditFilterResults.AddResult(errorForExperimentName);
+                var errorForTimeTo = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_Invalid_TimeTo),
+                                                          null,
+                                                          nameof(AuditTrailViewFilterTO.TimeTo),
+                                                          null,
+                                                          null);
+                auditFilterResults.AddResult(errorForTimeTo);
             }
 
             if (FilterTO.DateFrom.HasValue)
@@ -304,12 +304,12 @@ namespace Ident.Service.Dialogs.AuditTrail
                 {
                     if (DateTime.Compare(FilterTO.DateFrom.Value, FilterTO.DateTo.Value) > 0)
                     {
-                        var errorForExperimentName = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_DateFrom_GreaterThan_DateTo),
-                                                                          null,
-                                                                          nameof(AuditTrailViewFilterTO.DateFrom),
-                                                                          null,
-                                                                          null);
-                        auditFilterResults.AddResult(errorForExperimentName);
+                        var errorForDateRange = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_DateFrom_GreaterThan_DateTo),
+                                                                     null,
+                                                                     nameof(AuditTrailViewFilterTO.DateFrom),
+                                                                     null,
+                                                                     null);
+                        auditFilterResults.AddResult(errorForDateRange);
                     }
                 }
             }
@@ -326,12 +326,12 @@ namespace Ident.Service.Dialogs.AuditTrail
                             {
                                 if (FilterTO.TimeFrom.Value.TimeOfDay > FilterTO.TimeTo.Value.TimeOfDay)
                                 {
-                                    var errorForExperimentName = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_TimeFrom_GreaterThan_TimeTo),
-                                                                                      null,
-                                                                                      nameof(AuditTrailViewFilterTO.TimeFrom),
-                                                                                      null,
-                                                                                      null);
-                                    auditFilterResults.AddResult(errorForExperimentName);
+                                    var errorForTimeRange = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_TimeFrom_GreaterThan_TimeTo),
+                                                                                 null,
+                                                                                 nameof(AuditTrailViewFilterTO.TimeFrom),
+                                                                                 null,
+                                                                                 null);
+                                    auditFilterResults.AddResult(errorForTimeRange);
                                 }
                             }
                         }
@@ -341,12 +341,12 @@ namespace Ident.Service.Dialogs.AuditTrail
 
             if (FilterTO.ContextInformation.Where(c => c.IsContextSelected).Count() == 0)
             {
-                var errorForExperimentName = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_No_Context_Selected),
-                                                                  null,
-                                                                  null,//this element doesn't exist in the screen so we provide a null tag
-                                                                  null,//this element doesn't exist in the screen so we provide a null tag
-                                                                  null);
-                auditFilterResults.AddResult(errorForExperimentName);
+                var errorForContext = new ValidationResult(new RalsatraMessage(ResourceKeys.AuditTrailfilter_No_Context_Selected),
+                                                           null,
+                                                           null,//this element doesn't exist in the screen so we provide a null tag
+                                                           null,//this element doesn't exist in the screen so we provide a null tag
+                                                           null);
+                auditFilterResults.AddResult(errorForContext);
             }
 
             FilterTO.PropertyChanged -= FilterTO_PropertyChanged;

@@ -60,15 +60,15 @@ namespace Ident.Service.Services.AuditTrail
             try
             {
                 AuditTrailFilterTO filter = data as AuditTrailFilterTO;
-                bool temperedAuditEntryOccured = false;
+                bool wasRestricted = false;
                 IEnumerable<AuditTrailMessage> auditTrails;
 
                 using (IUnitOfWork uow = unityContainer.Resolve<IUnitOfWorkFactory>().Create())
                 {
-                    auditTrails = unityContainer.Resolve<IAuditTrailRepository>().GetAuditTrailsByFilter(filter, ref temperedAuditEntryOccured);
+                    auditTrails = unityContainer.Resolve<IAuditTrailRepository>().GetAuditTrailsByFilter(filter, ref wasRestricted);
                 }
 
-                SendCompletedEvent(new AuditTrailFilterResultEventArguments(null, ShouldStop(), Handle, true, temperedAuditEntryOccured, auditTrails));
+                SendCompletedEvent(new AuditTrailFilterResultEventArguments(null, ShouldStop(), Handle, true, wasRestricted, auditTrails));
             }
             catch (Exception ex)
             {

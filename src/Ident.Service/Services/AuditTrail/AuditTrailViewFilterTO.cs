@@ -22,7 +22,7 @@ namespace Ident.Service.Services.AuditTrail
         #region Fields
 
         /// <summary>Backing field indicating whether the system language is selected.</summary>
-        private bool verifySystemLanguageSelected = false;
+        private bool isSystemLanguageSelected = false;
 
         /// <summary>Backing field for messages.</summary>
         private readonly RalsatraObservableList<MessageItem> messages;
@@ -77,13 +77,13 @@ namespace Ident.Service.Services.AuditTrail
         {
             get
             {
-                return verifySystemLanguageSelected;
+                return isSystemLanguageSelected;
             }
             set
             {
-                if (verifySystemLanguageSelected != value)
+                if (isSystemLanguageSelected != value)
                 {
-                    verifySystemLanguageSelected = value;
+                    isSystemLanguageSelected = value;
                     OnPropertyChanged(StringTable.GetString(60));
                 }
             }
