@@ -1,6 +1,3 @@
-using System;
-using System.Linq;
-
 namespace Ident.Service.Dialogs.AuditTrail
 {
     using System;
